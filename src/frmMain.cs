@@ -57,6 +57,7 @@ namespace DevExpress.ASPxThemeDeployer {
 			string path = GetDefaultPathFromAppArgs();
 			if(!string.IsNullOrEmpty(path))
 				tePath.Text = path;
+			textLocked = false;
 		}
 		#endregion
 		#region Properties
