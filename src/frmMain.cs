@@ -160,8 +160,8 @@ namespace DevExpress.ASPxThemeDeployer {
 				check = themeDeployerSettings.List[index].Products.Contains(cblProducts.Items[i].ToString());
 				cblProducts.SetItemChecked(i, check);
 			}
-			tePath.Text = themeDeployerSettings.List[index].Name;
 			cbGlobalThemes.Checked = themeDeployerSettings.List[index].GlobalThemes;
+			tePath.Text = themeDeployerSettings.List[index].Name;
 			cbSiteRelatedURLs.Checked = themeDeployerSettings.List[index].SiteRelatedUrls;
 			cbSiteRelatedURLs.Enabled = !themeDeployerSettings.List[index].GlobalThemes;
 			cbOnlySkins.Checked = themeDeployerSettings.List[index].SkinFilesOnly;
