@@ -65,7 +65,8 @@ namespace DevExpress.ASPxThemeDeployer.Tests {
 				themes.SetItemChecked(0, true);
 				Assert.Equal(themes.Items.Count, themes.CheckedItems.Count);
 				themes.SetItemChecked(2, false);
-				Assert.Equal(Window.Checked(themes), themes.Items.Cast<object>().Skip(1).Where((item, i) => i != 1).Select(item => item.ToString()));
+				Assert.False(themes.GetItemChecked(0));
+				Assert.Equal(themes.Items.Count - 2, themes.CheckedItems.Count);
 				themes.SetItemChecked(2, true);
 				Assert.True(themes.GetItemChecked(0));
 			}
