@@ -140,8 +140,7 @@ namespace DevExpress.Web.Internal
 
         private static void Log(string text)
         {
-            if (LogMethod != null)
-                LogMethod(text + "\r\n");
+            LogMethod(text + "\r\n");
         }
     }
 }
