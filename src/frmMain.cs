@@ -86,7 +86,8 @@ namespace DevExpress.ASPxThemeDeployer {
 				if(key == null)
 					return "";
 				else
-					return (string)key.GetValue(IISRegistryKeyName);
+					using(key)
+						return (string)key.GetValue(IISRegistryKeyName);
 			}
 		}
 		public bool IISInstalled {
@@ -356,13 +357,14 @@ namespace DevExpress.ASPxThemeDeployer {
 			themeDeployerSettings.Save();
 		}
 		void btnBrowse_Click(object sender, EventArgs e) {
-			FolderBrowserDialog dlg = new FolderBrowserDialog();
-			dlg.ShowNewFolderButton = false;
-			dlg.Description = "Select site path:";
-			dlg.SelectedPath = tePath.Text;
-			dlg.ShowNewFolderButton = true;
-			if(dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
-				tePath.Text = dlg.SelectedPath;
+			using(FolderBrowserDialog dlg = new FolderBrowserDialog()) {
+				dlg.ShowNewFolderButton = false;
+				dlg.Description = "Select site path:";
+				dlg.SelectedPath = tePath.Text;
+				dlg.ShowNewFolderButton = true;
+				if(dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
+					tePath.Text = dlg.SelectedPath;
+				}
 			}
 		}
 		void tePath_SelectedIndexChanged(object sender, EventArgs e) {
