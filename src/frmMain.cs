@@ -45,7 +45,7 @@ namespace DevExpress.ASPxThemeDeployer {
 			InitializeComponent();
 			themeDeployerSettings = new ThemeDeployerSettings(SettingsSiteDataCount);
 			LoadCustomAssemblies();
-			Text = string.Format("ASP.NET Theme Deployer {0}", "v2023 vol 2");
+			Text = "ASP.NET Theme Deployer v2023 vol 2";
 			lblPath.Text = SitePathLabelText;
 			btnCopy.Text = CopyFilesButtonText;
 			FillProducts();
