@@ -16,9 +16,9 @@ namespace DevExpress.ASPxThemeDeployer {
 		private System.Windows.Forms.CheckBox cbSiteRelatedURLs;
 		private System.Windows.Forms.MenuItem miSeparator;
 		private System.Windows.Forms.MenuItem miImportCustomThemes;
-		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem miFileSeparator;
 		private System.Windows.Forms.OpenFileDialog ofdAddCustomAssembly;
-		private Label label1;
+		private Label lblMvcVersion;
 		private ComboBox cmbMvcVersions;
 	}
 }

@@ -13,7 +13,7 @@ namespace DevExpress.ASPxThemeDeployer {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.lblPath = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblMvcVersion = new System.Windows.Forms.Label();
             this.cmbMvcVersions = new System.Windows.Forms.ComboBox();
             this.cbSiteRelatedURLs = new System.Windows.Forms.CheckBox();
             this.cbOnlySkins = new System.Windows.Forms.CheckBox();
@@ -30,7 +30,7 @@ namespace DevExpress.ASPxThemeDeployer {
             this.mainMenu1 = new System.Windows.Forms.MainMenu(this.components);
             this.miFile = new System.Windows.Forms.MenuItem();
             this.miImportCustomThemes = new System.Windows.Forms.MenuItem();
-            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.miFileSeparator = new System.Windows.Forms.MenuItem();
             this.miExit = new System.Windows.Forms.MenuItem();
             this.miHelpSubMenu = new System.Windows.Forms.MenuItem();
             this.miHelp = new System.Windows.Forms.MenuItem();
@@ -51,7 +51,7 @@ namespace DevExpress.ASPxThemeDeployer {
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.lblMvcVersion);
             this.panel1.Controls.Add(this.cmbMvcVersions);
             this.panel1.Controls.Add(this.cbSiteRelatedURLs);
             this.panel1.Controls.Add(this.cbOnlySkins);
@@ -71,14 +71,14 @@ namespace DevExpress.ASPxThemeDeployer {
             this.panel1.Size = new System.Drawing.Size(618, 291);
             this.panel1.TabIndex = 0;
             // 
-            // label1
+            // lblMvcVersion
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(476, 30);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(71, 13);
-            this.label1.TabIndex = 11;
-            this.label1.Text = "MVC version:";
+            this.lblMvcVersion.AutoSize = true;
+            this.lblMvcVersion.Location = new System.Drawing.Point(476, 30);
+            this.lblMvcVersion.Name = "lblMvcVersion";
+            this.lblMvcVersion.Size = new System.Drawing.Size(71, 13);
+            this.lblMvcVersion.TabIndex = 11;
+            this.lblMvcVersion.Text = "MVC version:";
             // 
             // cmbMvcVersions
             // 
@@ -222,7 +222,7 @@ namespace DevExpress.ASPxThemeDeployer {
             this.miFile.Index = 0;
             this.miFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.miImportCustomThemes,
-            this.menuItem2,
+            this.miFileSeparator,
             this.miExit});
             this.miFile.Text = "&File";
             // 
@@ -232,10 +232,10 @@ namespace DevExpress.ASPxThemeDeployer {
             this.miImportCustomThemes.Text = "Import Custom Themes...";
             this.miImportCustomThemes.Click += new System.EventHandler(this.miImportCustomThemes_Click);
             // 
-            // menuItem2
+            // miFileSeparator
             // 
-            this.menuItem2.Index = 1;
-            this.menuItem2.Text = "-";
+            this.miFileSeparator.Index = 1;
+            this.miFileSeparator.Text = "-";
             // 
             // miExit
             // 
